@@ -183,7 +183,7 @@ namespace ClassLibrary1
 
 
 
-                    msg = api.UpdateLicenseInfo(sApiKey, sTestQB_NAME, sApplication, sEmail, sTestLicenseKey, "", sV2C, sC2V, "", iAcquireGratisKey);
+                    msg = api.UpdateLicenseInfo(sApiKey, sTestQB_NAME, sApplication, sEmail, "", sTestLicenseKey, sV2C, sC2V, "", iAcquireGratisKey);
 
                     int rIndex = msg.IndexOf("<ResultMessage>");
                     int rIndex2 = msg.IndexOf("</ResultMessage>");
