@@ -17,8 +17,8 @@ class Program
                 Console.WriteLine(s);
             return;
         }
-        string[] a2 = new string[1];
-        WebServerCalling.CallWebServerTools(args, ref a2);
-        Console.WriteLine(a2[0]);
+        string[] results = new string[1];
+        WebServerCalling.CallWebServerTools(args, ref results);
+        Console.WriteLine(results[0]);
     }
 }

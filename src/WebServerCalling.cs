@@ -11,25 +11,25 @@ namespace ClassLibrary1
 
 
         /// <summary>
-        /// a1 needs at least two elements, or the indexing below throws. Every element of a2 is
+        /// args needs at least two elements, or the indexing below throws. Every element of results is
         /// overwritten in place. For a length of 2, that gives "ret-000001-0" and "ret-000001-1".
         /// </summary>
-        public static void ShowValue(ref Int32 value, string[] a1,ref string[] a2 )
+        public static void ShowValue(ref Int32 value, string[] args,ref string[] results )
                                      
     
     {
        value = 21 ;
 
-       Int32 size = a1.Length;
+       Int32 size = args.Length;
        System.Console.WriteLine("test c#");
        System.Console.WriteLine("size is:" + size);
 
-        System.Console.WriteLine(a1[0]);
-        System.Console.WriteLine(a1[1]);
+        System.Console.WriteLine(args[0]);
+        System.Console.WriteLine(args[1]);
 
-        for(int i=0;i<a2.Length;i++)
+        for(int i=0;i<results.Length;i++)
         {
-            a2[i] = "ret-000001" + "-" + i.ToString();
+            results[i] = "ret-000001" + "-" + i.ToString();
         }
 
 
@@ -51,9 +51,9 @@ namespace ClassLibrary1
 
         /// <summary>
         /// The number of args selects the action: 0 or 5 downloads to weblic.xml, 4, 3 or 2
-        /// uploads. Any other count returns without touching a2. a2 must have at least one element.
+        /// uploads. Any other count returns without touching results. results must have at least one element.
         /// </summary>
-        public static void CallWebServerTools( String[] args,ref string[] a2)
+        public static void CallWebServerTools( String[] args,ref string[] results)
         {
 
             String msg = "";
@@ -69,7 +69,7 @@ namespace ClassLibrary1
                     // This is a relative path, so the file lands in the current working directory.
                     System.IO.File.WriteAllText("weblic.xml", msg);
 
-                      a2[0] = "weblic.xml is created";
+                      results[0] = "weblic.xml is created";
                     return;
                 }
                 catch 
@@ -78,7 +78,7 @@ namespace ClassLibrary1
                     // keeps a stale download after a failure. The bare catch also catches
                     // exceptions from the file write above.
                     System.IO.File.WriteAllText("weblic.xml", "No Internet");
-                      a2[0] = "Can't be connected to NORDEVAN server !!!";
+                      results[0] = "Can't be connected to NORDEVAN server !!!";
                     return;
                 }
                 
@@ -119,13 +119,13 @@ namespace ClassLibrary1
                     }
 
                     System.IO.File.WriteAllText("weblic.xml", msg);
-                    a2[0] = "weblic.xml is created";
+                    results[0] = "weblic.xml is created";
                     return;
                 }
                 catch
                 {
                     System.IO.File.WriteAllText("weblic.xml", "No Internet");
-                    a2[0] = "Can't be connected to NORDEVAN server !!!";
+                    results[0] = "Can't be connected to NORDEVAN server !!!";
                     return;
                 }
 
@@ -149,7 +149,7 @@ namespace ClassLibrary1
                 if (itestFeatureCode == 1)
                 {
                     // Code 1 reads "<name>.c2v", and any other code reads "<name>.v2c". A missing
-                    // file only prints to the console and leaves a2 unchanged.
+                    // file only prints to the console and leaves results unchanged.
                     if (!System.IO.File.Exists(sTestQB_NAME + ".c2v"))
                     {
                         System.Console.WriteLine(sTestQB_NAME + ".c2v" + " does not exist");
@@ -193,7 +193,7 @@ namespace ClassLibrary1
                      // rIndex2 is 17, which gives Substring(15, 2) = "OK". If either tag is
                      // missing, Substring throws, and the catch below reports the
                      // connection-failure text instead.
-                     a2[0] = msg.Substring(rIndex + 15, rIndex2 - (rIndex + 15));
+                     results[0] = msg.Substring(rIndex + 15, rIndex2 - (rIndex + 15));
                   
 
 
@@ -204,7 +204,7 @@ namespace ClassLibrary1
                 catch
                 {
                     System.IO.File.WriteAllText("weblic.xml", "No Internet");
-                    a2[0] = "Can't be connected to NORDEVAN server !!!";
+                    results[0] = "Can't be connected to NORDEVAN server !!!";
                     return;
                 }
 
@@ -255,7 +255,7 @@ namespace ClassLibrary1
                     int rIndex = msg.IndexOf("<ResultMessage>");
                     int rIndex2 = msg.IndexOf("</ResultMessage>");
 
-                     a2[0] = msg.Substring(rIndex + 15, rIndex2 - ( rIndex + 15 ));
+                     results[0] = msg.Substring(rIndex + 15, rIndex2 - ( rIndex + 15 ));
 
 
                     return;
@@ -263,7 +263,7 @@ namespace ClassLibrary1
                 catch
                 {
                     System.IO.File.WriteAllText("weblic.xml", "No Internet");
-                    a2[0] = "Can't be connected to NORDEVAN server !!!";
+                    results[0] = "Can't be connected to NORDEVAN server !!!";
                     return;
                 }
             }
@@ -304,14 +304,14 @@ namespace ClassLibrary1
                      int rIndex = msg.IndexOf("<ResultMessage>");
                      int rIndex2 = msg.IndexOf("</ResultMessage>");
 
-                     a2[0] = msg.Substring(rIndex + 15, rIndex2 - (rIndex + 15));
+                     results[0] = msg.Substring(rIndex + 15, rIndex2 - (rIndex + 15));
 
                      return;
                  }
                  catch
                  {
                      System.IO.File.WriteAllText("weblic.xml", "No Internet");
-                     a2[0] = "Can't be connected to NORDEVAN server !!!";
+                     results[0] = "Can't be connected to NORDEVAN server !!!";
                      return;
                  }
            

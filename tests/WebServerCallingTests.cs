@@ -68,13 +68,13 @@ public class WebServerCallingTests : IClassFixture<StandIn>
     }
 
     [Fact]
-    public void ShowValueSetsValueAndA2()
+    public void ShowValueSetsValueAndResults()
     {
         int value = 0;
-        string[] a2 = { "", "" };
-        WebServerCalling.ShowValue(ref value, new[] { "a", "b" }, ref a2);
+        string[] results = { "", "" };
+        WebServerCalling.ShowValue(ref value, new[] { "a", "b" }, ref results);
         Assert.Equal(21, value);
-        Assert.Equal(new[] { "ret-000001-0", "ret-000001-1" }, a2);
+        Assert.Equal(new[] { "ret-000001-0", "ret-000001-1" }, results);
     }
 
     [Fact]
@@ -115,15 +115,15 @@ public class WebServerCallingTests : IClassFixture<StandIn>
     }
 
     [Fact]
-    public void MissingFileOrOtherCountLeavesA2()
+    public void MissingFileOrOtherCountLeavesResults()
     {
         var output = new StringWriter();
         Console.SetOut(output);
         foreach (var args in new[] { new[] { "0", "NoLic", "x" }, new[] { "1", "NoC2v", "K", "x" }, new[] { "x" }, new[] { "1", "2", "3", "4", "5", "6" } })
         {
-            string[] a2 = { "as it was" };
-            WebServerCalling.CallWebServerTools(args, ref a2);
-            Assert.Equal("as it was", a2[0]);
+            string[] results = { "as it was" };
+            WebServerCalling.CallWebServerTools(args, ref results);
+            Assert.Equal("as it was", results[0]);
         }
         Assert.Contains("NoLic.lic does not exist", output.ToString());
         Assert.Contains("NoC2v.c2v does not exist", output.ToString());
