@@ -140,7 +140,6 @@ namespace ClassLibrary1
                 string sTestQB_NAME = args[1];
                 string sTestLicenseKey = args[2];
 
-                string sTestC2V_V2C = args[3];
 
                 // The content that is not read stays a single space, not an empty string.
                 String sC2V = " ";
